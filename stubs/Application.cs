@@ -117,7 +117,7 @@ namespace GeneXus.Application
       public DateTime CToD( string text, int format )
       {
          DateTime value;
-         if ( DateTime.TryParseExact( ( text ?? "" ).Trim( ), dateFormats[format], CultureInfo.InvariantCulture, DateTimeStyles.None, out value ) )
+         if ( DateTime.TryParseExact( ( text ?? "" ).Trim( ), dateFormats[format].Replace( "MM", "M" ).Replace( "dd", "d" ), CultureInfo.InvariantCulture, DateTimeStyles.None, out value ) )
          {
             return value;
          }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 public class PageTests
@@ -50,6 +51,30 @@ public class PageTests
       Assert.Matches( "^polizasExport-\\d+\\.xlsx$", page.Location );
       Assert.True( File.Exists( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, page.Location ) ) );
       Assert.Equal( "wwpbaseobjects.notauthorized.aspx?polizasExport", Portal.Page( 9, 1, "_EventName='DOEXPORT'" ).Location );
+   }
+
+   [Fact]
+   public void ExportThatCannotSaveShowsItsErrorOnThePage( )
+   {
+      // A folder stands at every name that the export may pick, so the workbook cannot be saved.
+      string folder = AppDomain.CurrentDomain.BaseDirectory;
+      foreach ( string file in Directory.GetFiles( folder, "polizasExport-*.xlsx" ) )
+      {
+         File.Delete( file );
+      }
+      string[] names = Enumerable.Range( 0, 10000 ).Select( n => Path.Combine( folder, "polizasExport-" + n + ".xlsx" ) ).ToArray( );
+      try
+      {
+         Array.ForEach( names, n => Directory.CreateDirectory( n ) );
+         var page = Portal.Page( 1, 1, "_EventName='DOEXPORT'" );
+         Assert.Null( page.Location );
+         Assert.Matches( "<p class=\"message\">[^<]+</p>", page.Html );
+         Assert.Equal( Portal.Policies( 1, 10 ), Portal.Rows( page.Html ) );
+      }
+      finally
+      {
+         Array.ForEach( names, n => Directory.Delete( n ) );
+      }
    }
 
    [Fact]
