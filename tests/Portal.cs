@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -24,20 +23,17 @@ static class Portal
       Sql( File.ReadAllText( Path.Combine( AppDomain.CurrentDomain.BaseDirectory, "example.sql" ) ) );
    }
 
-   static readonly string connectionString = ConfigurationManager.OpenMappedExeConfiguration( new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile }, ConfigurationUserLevel.None ).ConnectionStrings.ConnectionStrings["Default"].ConnectionString;
-
+   /// <summary>Runs SQL over the program's own Default data store.</summary>
    public static void Sql( string sql, params object[] values )
    {
-      using ( var connection = new NpgsqlConnection( connectionString ) )
+      var context = new GxContext( );
+      var command = new NpgsqlCommand( sql, context.GetDataStore( "Default" ).Connection );
+      for ( int i = 0 ; i < values.Length ; i++ )
       {
-         connection.Open( );
-         var command = new NpgsqlCommand( sql, connection );
-         for ( int i = 0 ; i < values.Length ; i++ )
-         {
-            command.Parameters.AddWithValue( "p" + i, values[i] );
-         }
-         command.ExecuteNonQuery( );
+         command.Parameters.AddWithValue( "p" + i, values[i] );
       }
+      command.ExecuteNonQuery( );
+      context.CloseConnections( );
    }
 
    public static void Save( long user, string key, string value )
