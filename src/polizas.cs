@@ -341,7 +341,7 @@ namespace GeneXus.Programs {
          // The new offset goes back to the client as a hidden field, so the next request starts
          // from it. It is written as a plain integer of up to 15 digits with no decimals. LTrim
          // removes the leading padding.
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          // The grid is only redrawn here in full Ajax mode. In the other mode, only the offset and
          // the integrity hashes are sent from this method.
          if ( isFullAjaxMode( ) )
@@ -408,7 +408,7 @@ namespace GeneXus.Programs {
                // Otherwise the last page holds only the remainder, so it starts where that
                // remainder begins. With 25 records at 10 per page, 25 % 10 = 5 and the offset is
                // 25 - 5 = 20.
-               GRID_nFirstRecordOnPage = GRID_nRecordCount-(long)(((long)(GRID_nRecordCount%(subGrid_fnc_Recordsperpage( )))));
+               GRID_nFirstRecordOnPage = GRID_nRecordCount-GRID_nRecordCount%subGrid_fnc_Recordsperpage( );
             }
          }
          else
@@ -419,7 +419,7 @@ namespace GeneXus.Programs {
          }
          // The recomputed offset is written before any refresh, so the client and the redrawn grid
          // agree on which page is shown.
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV74FilterFullText, AV20CorredorId, AV92ManageFiltersExecutionStep, AV13ColumnsSelector, AV186TFPPolizaFechaEmision, AV187TFPPolizaFechaEmision_To, AV210TFPNroPropuesta, AV211TFPNroPropuesta_Sel, AV188TFPPolizaNumero, AV189TFPPolizaNumero_Sel, AV184TFPPolizaEndosoNumeros, AV185TFPPolizaEndosoNumeros_To, AV180TFPPlanPagoVigenciaDesde, AV181TFPPlanPagoVigenciaDesde_To, AV182TFPPlanPagoVigenciaHasta, AV183TFPPlanPagoVigenciaHasta_To, AV202TFPPolizaReaseguroFacultativo_Sel, AV213TFPPolizaEstado_Sels, AV139TFPContratanteCodIdentificador, AV140TFPContratanteCodIdentificador_Sel, AV141TFPContratanteNombreCompleto, AV142TFPContratanteNombreCompleto_Sel, AV214TFPPolizaEndosoMonto, AV215TFPPolizaEndosoMonto_To, AV216TFPTipoEndosoNombre, AV217TFPTipoEndosoNombre_Sel, AV164TFPPlanPagoFolio, AV165TFPPlanPagoFolio_Sel, AV218TFPMonedaCodigo, AV219TFPMonedaCodigo_Sel, AV221TFPPolizaTipoDocumentacion_Sels, AV222TFPPolizaProvisoria_Sel, AV224TFPPolizaParticipacion_Sels, AV231TFPPolizaRenovacion_Sel, AV232TFPPolizaCoaseguro_Sel, AV267Pgmname, AV97OrderedBy, AV99OrderedDsc) ;
@@ -480,7 +480,7 @@ namespace GeneXus.Programs {
             // negative offset.
             GRID_nFirstRecordOnPage = 0 ;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          if ( isFullAjaxMode( ) )
          {
             gxgrGrid_refresh( subGrid_Rows, AV74FilterFullText, AV20CorredorId, AV92ManageFiltersExecutionStep, AV13ColumnsSelector, AV186TFPPolizaFechaEmision, AV187TFPPolizaFechaEmision_To, AV210TFPNroPropuesta, AV211TFPNroPropuesta_Sel, AV188TFPPolizaNumero, AV189TFPPolizaNumero_Sel, AV184TFPPolizaEndosoNumeros, AV185TFPPolizaEndosoNumeros_To, AV180TFPPlanPagoVigenciaDesde, AV181TFPPlanPagoVigenciaDesde_To, AV182TFPPlanPagoVigenciaHasta, AV183TFPPlanPagoVigenciaHasta_To, AV202TFPPolizaReaseguroFacultativo_Sel, AV213TFPPolizaEstado_Sels, AV139TFPContratanteCodIdentificador, AV140TFPContratanteCodIdentificador_Sel, AV141TFPContratanteNombreCompleto, AV142TFPContratanteNombreCompleto_Sel, AV214TFPPolizaEndosoMonto, AV215TFPPolizaEndosoMonto_To, AV216TFPTipoEndosoNombre, AV217TFPTipoEndosoNombre_Sel, AV164TFPPlanPagoFolio, AV165TFPPlanPagoFolio_Sel, AV218TFPMonedaCodigo, AV219TFPMonedaCodigo_Sel, AV221TFPPolizaTipoDocumentacion_Sels, AV222TFPPolizaProvisoria_Sel, AV224TFPPolizaParticipacion_Sels, AV231TFPPolizaRenovacion_Sel, AV232TFPPolizaCoaseguro_Sel, AV267Pgmname, AV97OrderedBy, AV99OrderedDsc) ;
@@ -588,7 +588,7 @@ namespace GeneXus.Programs {
          AV268GXV1 = 1;
          while ( AV268GXV1 <= AV79GridState.gxTpr_Filtervalues.Count )
          {
-            AV81GridStateFilterValue = ((wwpbaseobjects.SdtWWPGridState_FilterValue)AV79GridState.gxTpr_Filtervalues.Item(AV268GXV1));
+            AV81GridStateFilterValue = AV79GridState.gxTpr_Filtervalues.Item(AV268GXV1);
             if ( StringUtil.StrCmp(AV81GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
             {
                AV74FilterFullText = AV81GridStateFilterValue.gxTpr_Value;
@@ -705,7 +705,7 @@ namespace GeneXus.Programs {
             {
                AV232TFPPolizaCoaseguro_Sel = (short)(NumberUtil.Val( AV81GridStateFilterValue.gxTpr_Value, "."));
             }
-            AV268GXV1 = (int)(AV268GXV1+1);
+            AV268GXV1 = AV268GXV1+1;
          }
       }
 
@@ -874,14 +874,14 @@ namespace GeneXus.Programs {
          AV269GXV2 = 1;
          while ( AV269GXV2 <= AV13ColumnsSelector.gxTpr_Columns.Count )
          {
-            AV16ColumnsSelector_Column = ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(AV269GXV2));
+            AV16ColumnsSelector_Column = AV13ColumnsSelector.gxTpr_Columns.Item(AV269GXV2);
             if ( AV16ColumnsSelector_Column.gxTpr_Isvisible )
             {
                GridColumn = new GXWebColumn();
                GridColumn.Title = context.GetMessage( ((String.IsNullOrEmpty(StringUtil.RTrim( AV16ColumnsSelector_Column.gxTpr_Displayname))) ? AV16ColumnsSelector_Column.gxTpr_Columnname : AV16ColumnsSelector_Column.gxTpr_Displayname), "");
                GridContainer.AddColumnProperties(GridColumn);
             }
-            AV269GXV2 = (int)(AV269GXV2+1);
+            AV269GXV2 = AV269GXV2+1;
          }
          /* Using cursor H002J2 */
          H002J_open( 0) ;
@@ -930,79 +930,79 @@ namespace GeneXus.Programs {
       {
          /* 'LOADGRIDROW' Routine */
          GridRow = new GXWebRow();
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(context.localUtil.DToC( A132PPolizaFechaEmision, 2, "/"));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(A278PNroPropuesta);
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(A123PPolizaNumero);
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible )
          {
-            GridRow.AddColumnProperties(StringUtil.LTrim( StringUtil.Str( (decimal)(A124PPolizaEndosoNumeros), 4, 0)));
+            GridRow.AddColumnProperties(StringUtil.LTrim( StringUtil.Str( A124PPolizaEndosoNumeros, 4, 0)));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(context.localUtil.DToC( A119PPlanPagoVigenciaDesde, 2, "/"));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(context.localUtil.DToC( A120PPlanPagoVigenciaHasta, 2, "/"));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(StringUtil.BoolToStr( A158PPolizaReaseguroFacultativo));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(8).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(gxdomainestadovigencia.getDescription(context,A290PPolizaEstado));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(9).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(A121PContratanteCodIdentificador);
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(10)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(10).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(A122PContratanteNombreCompleto);
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(11)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(11).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(StringUtil.LTrim( StringUtil.Str( A280PPolizaEndosoMonto, 18, 2)));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(12)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(12).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(A279PTipoEndosoNombre);
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(13)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(13).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(A118PPlanPagoFolio);
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(14)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(14).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(A282PMonedaCodigo);
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(15)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(15).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties((( A287PPolizaTipoDocumentacion == 0 ) ? "" : gxdomaintipodocumentacion.getDescription(context,A287PPolizaTipoDocumentacion)));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(16)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(16).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(StringUtil.BoolToStr( A288PPolizaProvisoria));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(17)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(17).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(gxdomainparticipacion.getDescription(context,A289PPolizaParticipacion));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(18)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(18).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(StringUtil.BoolToStr( A285PPolizaRenovacion));
          }
-         if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV13ColumnsSelector.gxTpr_Columns.Item(19)).gxTpr_Isvisible )
+         if ( AV13ColumnsSelector.gxTpr_Columns.Item(19).gxTpr_Isvisible )
          {
             GridRow.AddColumnProperties(StringUtil.BoolToStr( A286PPolizaCoaseguro));
          }
@@ -1109,7 +1109,7 @@ namespace GeneXus.Programs {
       protected void send_integrity_footer_hashes( )
       {
          GxWebStd.gx_hidden_field( context, "vPGMNAME", StringUtil.RTrim( AV267Pgmname));
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
       }
 
       /// <summary>
@@ -1129,8 +1129,8 @@ namespace GeneXus.Programs {
          GxWebStd.gx_button_ctrl( context, "Exportar", "'DOEXPORT'") ;
          GxWebStd.gx_msg_ctrl( context, AV71ErrorMessage) ;
          GridContainer.Render( context) ;
-         ucGridpaginationbar.SetProperty("CurrentPage", StringUtil.LTrim( StringUtil.Str( (decimal)(GRID_nFirstRecordOnPage/subGrid_fnc_Recordsperpage( )+1), 10, 0)));
-         ucGridpaginationbar.SetProperty("PageCount", StringUtil.LTrim( StringUtil.Str( (decimal)((GRID_nRecordCount+subGrid_fnc_Recordsperpage( )-1)/subGrid_fnc_Recordsperpage( )), 10, 0)));
+         ucGridpaginationbar.SetProperty("CurrentPage", StringUtil.LTrim( StringUtil.Str( GRID_nFirstRecordOnPage/subGrid_fnc_Recordsperpage( )+1, 10, 0)));
+         ucGridpaginationbar.SetProperty("PageCount", StringUtil.LTrim( StringUtil.Str( (GRID_nRecordCount+subGrid_fnc_Recordsperpage( )-1)/subGrid_fnc_Recordsperpage( ), 10, 0)));
          ucGridpaginationbar.Render(context, "GRIDPAGINATIONBAR");
          context.WriteHtmlText( "</body></html>\n") ;
       }

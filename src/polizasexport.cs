@@ -171,7 +171,7 @@ namespace GeneXus.Programs {
          AV16Random = (int)(NumberUtil.Random( )*10000);
          // The random part ranges from 0 to 9999. For example, Random() = 0.4217 gives 4217 and
          // the name "polizasExport-4217.xlsx".
-         AV12Filename = "polizasExport-" + StringUtil.Trim( StringUtil.Str( (decimal)(AV16Random), 8, 0)) + ".xlsx";
+         AV12Filename = "polizasExport-" + StringUtil.Trim( StringUtil.Str( AV16Random, 8, 0)) + ".xlsx";
          AV11ExcelDocument.Open(AV12Filename);
          /* Execute user subroutine: 'CHECKSTATUS' */
          S121 ();
@@ -199,7 +199,7 @@ namespace GeneXus.Programs {
             // copied into GXt_int2 and then read back after each call.
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV93FilterFullText, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -210,13 +210,13 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Fecha Emision")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_dtime4 = DateTimeUtil.ResetTime(AV94TFPPolizaFechaEmision);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = GXt_dtime4;
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_dtime4 = DateTimeUtil.ResetTime(AV95TFPPolizaFechaEmision_To);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = GXt_dtime4;
@@ -227,7 +227,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Nro. Propuesta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV105TFPNroPropuesta_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -236,7 +236,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Nro. Propuesta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV104TFPNroPropuesta, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -245,7 +245,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Póliza")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV87TFPPolizaNumero_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -254,7 +254,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Póliza")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV86TFPPolizaNumero, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -265,24 +265,24 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Endoso")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Number = AV88TFPPolizaEndosoNumeros;
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Number = AV89TFPPolizaEndosoNumeros_To;
          }
          if ( ! (DateTime.MinValue==AV78TFPPlanPagoVigenciaDesde) || ! (DateTime.MinValue==AV79TFPPlanPagoVigenciaDesde_To) )
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Vigencia Desde")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_dtime4 = DateTimeUtil.ResetTime(AV78TFPPlanPagoVigenciaDesde);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = GXt_dtime4;
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_dtime4 = DateTimeUtil.ResetTime(AV79TFPPlanPagoVigenciaDesde_To);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = GXt_dtime4;
@@ -291,13 +291,13 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Vigencia Hasta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_dtime4 = DateTimeUtil.ResetTime(AV80TFPPlanPagoVigenciaHasta);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = GXt_dtime4;
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_dtime4 = DateTimeUtil.ResetTime(AV81TFPPlanPagoVigenciaHasta_To);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = GXt_dtime4;
@@ -308,7 +308,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Facultativo?")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             if ( AV102TFPPolizaReaseguroFacultativo_Sel == 1 )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = "Marcado";
@@ -324,7 +324,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Estado")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             AV92i = 1;
             AV133GXV1 = 1;
             while ( AV133GXV1 <= AV107TFPPolizaEstado_Sels.Count )
@@ -341,15 +341,15 @@ namespace GeneXus.Programs {
                   AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + ", ";
                }
                AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + gxdomainestadovigencia.getDescription(context,AV108TFPPolizaEstado_Sel);
-               AV92i = (long)(AV92i+1);
-               AV133GXV1 = (int)(AV133GXV1+1);
+               AV92i = AV92i+1;
+               AV133GXV1 = AV133GXV1+1;
             }
          }
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV83TFPContratanteCodIdentificador_Sel)) )
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Rut contratante")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV83TFPContratanteCodIdentificador_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -358,7 +358,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Rut contratante")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV82TFPContratanteCodIdentificador, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -367,7 +367,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Contratante")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV85TFPContratanteNombreCompleto_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -376,7 +376,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Contratante")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV84TFPContratanteNombreCompleto, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -387,18 +387,18 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Monto")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Number = (double)(AV109TFPPolizaEndosoMonto);
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Number = (double)(AV110TFPPolizaEndosoMonto_To);
          }
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV112TFPTipoEndosoNombre_Sel)) )
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Tipo endoso")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV112TFPTipoEndosoNombre_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -407,7 +407,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Tipo endoso")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV111TFPTipoEndosoNombre, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -416,7 +416,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Plan pago")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV77TFPPlanPagoFolio_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -425,7 +425,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Plan pago")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV76TFPPlanPagoFolio, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -434,7 +434,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Moneda")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV114TFPMonedaCodigo_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -443,7 +443,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Moneda")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV113TFPMonedaCodigo, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
@@ -453,7 +453,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Tipo documentación")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             AV92i = 1;
             AV134GXV2 = 1;
             while ( AV134GXV2 <= AV116TFPPolizaTipoDocumentacion_Sels.Count )
@@ -468,15 +468,15 @@ namespace GeneXus.Programs {
                   AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + ", ";
                }
                AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + gxdomaintipodocumentacion.getDescription(context,AV117TFPPolizaTipoDocumentacion_Sel);
-               AV92i = (long)(AV92i+1);
-               AV134GXV2 = (int)(AV134GXV2+1);
+               AV92i = AV92i+1;
+               AV134GXV2 = AV134GXV2+1;
             }
          }
          if ( ! ( AV118TFPPolizaProvisoria_Sel == 0 ) )
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Provisoria")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             if ( AV118TFPPolizaProvisoria_Sel == 1 )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = "Marcado";
@@ -491,7 +491,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Participacion")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             AV92i = 1;
             AV135GXV3 = 1;
             while ( AV135GXV3 <= AV120TFPPolizaParticipacion_Sels.Count )
@@ -506,15 +506,15 @@ namespace GeneXus.Programs {
                   AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + ", ";
                }
                AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text + gxdomainparticipacion.getDescription(context,AV121TFPPolizaParticipacion_Sel);
-               AV92i = (long)(AV92i+1);
-               AV135GXV3 = (int)(AV135GXV3+1);
+               AV92i = AV92i+1;
+               AV135GXV3 = AV135GXV3+1;
             }
          }
          if ( ! ( AV128TFPPolizaRenovacion_Sel == 0 ) )
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Renovacion")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             if ( AV128TFPPolizaRenovacion_Sel == 1 )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = "Marcado";
@@ -528,7 +528,7 @@ namespace GeneXus.Programs {
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Coaseguro")  ;
-            AV14CellRow = (int)(GXt_int2);
+            AV14CellRow = GXt_int2;
             if ( AV129TFPPolizaCoaseguro_Sel == 1 )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = "Marcado";
@@ -541,7 +541,7 @@ namespace GeneXus.Programs {
          // Skips one empty row, so the column titles end up one row below the last filter line
          // plus one blank row. With no filters set, row 1 stays empty and the titles land on row
          // 3.
-         AV14CellRow = (int)(AV14CellRow+2);
+         AV14CellRow = AV14CellRow+2;
       }
 
       /// <summary>
@@ -568,16 +568,16 @@ namespace GeneXus.Programs {
          AV136GXV4 = 1;
          while ( AV136GXV4 <= AV35ColumnsSelector.gxTpr_Columns.Count )
          {
-            AV103ColumnsSelector_Column = ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(AV136GXV4));
+            AV103ColumnsSelector_Column = AV35ColumnsSelector.gxTpr_Columns.Item(AV136GXV4);
             if ( AV103ColumnsSelector_Column.gxTpr_Isvisible )
             {
                // Falls back to the internal column name when the display name is blank.
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = context.GetMessage( ((String.IsNullOrEmpty(StringUtil.RTrim( AV103ColumnsSelector_Column.gxTpr_Displayname))) ? AV103ColumnsSelector_Column.gxTpr_Columnname : AV103ColumnsSelector_Column.gxTpr_Displayname), "");
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Bold = 1;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Color = 11;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            AV136GXV4 = (int)(AV136GXV4+1);
+            AV136GXV4 = AV136GXV4+1;
          }
       }
 
@@ -747,7 +747,7 @@ namespace GeneXus.Programs {
             A98PCPolizaId = P002C2_A98PCPolizaId[0];
             // The row is advanced before it is written, so the first policy lands directly below
             // the header row.
-            AV14CellRow = (int)(AV14CellRow+1);
+            AV14CellRow = AV14CellRow+1;
             /* Execute user subroutine: 'BEFOREWRITELINE' */
             S172 ();
             if ( returnInSub )
@@ -760,97 +760,97 @@ namespace GeneXus.Programs {
             // Data columns are addressed by fixed position, 1 to 19, which must follow the order
             // in which LOADCOLUMNSSELECTOR adds the columns. Visible columns are packed left to
             // right, the same way the headers are.
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible )
             {
                GXt_dtime4 = DateTimeUtil.ResetTime(A132PPolizaFechaEmision);
                AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = GXt_dtime4;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible )
             {
                GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A278PNroPropuesta, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible )
             {
                GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A123PPolizaNumero, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Number = A124PPolizaEndosoNumeros;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible )
             {
                GXt_dtime4 = DateTimeUtil.ResetTime(A119PPlanPagoVigenciaDesde);
                AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = GXt_dtime4;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible )
             {
                GXt_dtime4 = DateTimeUtil.ResetTime(A120PPlanPagoVigenciaHasta);
                AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = GXt_dtime4;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = StringUtil.BoolToStr( A158PPolizaReaseguroFacultativo);
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(8)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(8).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = gxdomainestadovigencia.getDescription(context,A290PPolizaEstado);
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(9)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(9).gxTpr_Isvisible )
             {
                GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A121PContratanteCodIdentificador, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(10)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(10).gxTpr_Isvisible )
             {
                GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A122PContratanteNombreCompleto, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(11)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(11).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Number = (double)(A280PPolizaEndosoMonto);
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(12)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(12).gxTpr_Isvisible )
             {
                GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A279PTipoEndosoNombre, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(13)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(13).gxTpr_Isvisible )
             {
                GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A118PPlanPagoFolio, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(14)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(14).gxTpr_Isvisible )
             {
                GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A282PMonedaCodigo, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(15)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(15).gxTpr_Isvisible )
             {
                // A document type of 0 leaves the cell blank. The column counter still advances, so
                // the cells that follow stay under their headers.
@@ -858,27 +858,27 @@ namespace GeneXus.Programs {
                {
                   AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = gxdomaintipodocumentacion.getDescription(context,A287PPolizaTipoDocumentacion);
                }
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(16)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(16).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = StringUtil.BoolToStr( A288PPolizaProvisoria);
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(17)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(17).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = gxdomainparticipacion.getDescription(context,A289PPolizaParticipacion);
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(18)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(18).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = StringUtil.BoolToStr( A285PPolizaRenovacion);
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
-            if ( ((wwpbaseobjects.SdtWWPColumnsSelector_Column)AV35ColumnsSelector.gxTpr_Columns.Item(19)).gxTpr_Isvisible )
+            if ( AV35ColumnsSelector.gxTpr_Columns.Item(19).gxTpr_Isvisible )
             {
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = StringUtil.BoolToStr( A286PPolizaCoaseguro);
-               AV42VisibleColumnCount = (long)(AV42VisibleColumnCount+1);
+               AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             /* Execute user subroutine: 'AFTERWRITELINE' */
             S182 ();
@@ -983,7 +983,7 @@ namespace GeneXus.Programs {
          AV170GXV5 = 1;
          while ( AV170GXV5 <= AV33GridState.gxTpr_Filtervalues.Count )
          {
-            AV34GridStateFilterValue = ((wwpbaseobjects.SdtWWPGridState_FilterValue)AV33GridState.gxTpr_Filtervalues.Item(AV170GXV5));
+            AV34GridStateFilterValue = AV33GridState.gxTpr_Filtervalues.Item(AV170GXV5);
             if ( StringUtil.StrCmp(AV34GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
             {
                AV93FilterFullText = AV34GridStateFilterValue.gxTpr_Value;
@@ -1106,7 +1106,7 @@ namespace GeneXus.Programs {
             {
                AV129TFPPolizaCoaseguro_Sel = (short)(NumberUtil.Val( AV34GridStateFilterValue.gxTpr_Value, "."));
             }
-            AV170GXV5 = (int)(AV170GXV5+1);
+            AV170GXV5 = AV170GXV5+1;
          }
       }
 
@@ -1258,7 +1258,7 @@ namespace GeneXus.Programs {
          P002C2_A278PNroPropuesta = new String[] {""} ;
          P002C2_n278PNroPropuesta = new bool[] {false} ;
          P002C2_A98PCPolizaId = new long[1] ;
-         GXt_dtime4 = (DateTime)(DateTime.MinValue);
+         GXt_dtime4 = DateTime.MinValue;
          AV38UserCustomValue = "";
          GXt_char3 = "";
          AV36ColumnsSelectorAux = new wwpbaseobjects.SdtWWPColumnsSelector(context);

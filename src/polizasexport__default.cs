@@ -166,7 +166,7 @@ namespace GeneXus.Programs {
          while ( i <= oValues.Count )
          {
             sList += ( i > 1 ? ", " : "") + addValue( GXv_Object2, oValues.GetNumeric(i));
-            i = (int)(i+1);
+            i = i+1;
          }
          return sList;
       }

@@ -35,9 +35,9 @@ namespace GeneXus.Programs.wwpbaseobjects {
                      AV10Column.gxTpr_Displayname = AV11SavedColumn.gxTpr_Displayname;
                   }
                }
-               AV9GXV2 = (int)(AV9GXV2+1);
+               AV9GXV2 = AV9GXV2+1;
             }
-            AV8GXV1 = (int)(AV8GXV1+1);
+            AV8GXV1 = AV8GXV1+1;
          }
       }
 
