@@ -166,18 +166,10 @@ namespace GeneXus.Programs {
       private string AV72ExcelFilename ;
       private string AV71ErrorMessage ;
       private string AV197UserCustomValue ;
-      private string GXt_char2 ;
-      private string GXt_char9 ;
-      private string GXt_char8 ;
-      private string GXt_char7 ;
-      private string GXt_char6 ;
-      private string GXt_char5 ;
-      private string GXt_char4 ;
       private string AV135RutCorredor ;
       private string AV206url_poliza ;
       private string AV11base64 ;
       private string AV196url_doc ;
-      private string GXt_char10 ;
       private string Ddo_managefilters_Caption ;
       private string ROClassString ;
       private string GXCCtl ;
@@ -219,12 +211,10 @@ namespace GeneXus.Programs {
       private IGxSession AV8WebSession ;
       private GXUserControl ucUtchartpiemontoestado ;
       private GxHttpRequest AV82HTTPRequest ;
-      private GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons GXt_SdtDVB_SDTDropDownOptionsTitleSettingsIcons1 ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPContext AV199WWPContext ;
       private IGxSession AV138Session ;
       private GXWebRow GridRow ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector AV14ColumnsSelectorAux ;
-      private GXBaseCollection<GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTDropDownOptionsData_Item> GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item3 ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue AV81GridStateFilterValue ;
       private GeneXus.Programs.wwpbaseobjects.SdtWWPTransactionContext AV194TrnContext ;
       private GeneXus.Application.GXWindow AV198Window ;
@@ -743,9 +733,7 @@ namespace GeneXus.Programs {
          new wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV13ColumnsSelector,  "Participacion",  true) ;
          new wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV13ColumnsSelector,  "Renovacion",  true) ;
          new wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV13ColumnsSelector,  "Coaseguro",  true) ;
-         GXt_char2 = AV197UserCustomValue;
-         new wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "polizasColumnsSelector", out  GXt_char2) ;
-         AV197UserCustomValue = GXt_char2;
+         new wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "polizasColumnsSelector", out  AV197UserCustomValue) ;
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV197UserCustomValue)) )
          {
             AV14ColumnsSelectorAux.FromXml(AV197UserCustomValue, null, "WWPColumnsSelector", "PortalCorredores");

@@ -98,9 +98,7 @@ namespace GeneXus.Programs {
       /// </summary>
       void executePrivate( )
       {
-         GXt_boolean1 = AV8IsAuthorized;
-         new wwpbaseobjects.secisauthbyfunctionalitykey(context ).execute( "polizas", out  GXt_boolean1) ;
-         AV8IsAuthorized = GXt_boolean1;
+         new wwpbaseobjects.secisauthbyfunctionalitykey(context ).execute( "polizas", out  AV8IsAuthorized) ;
          // An unauthorized caller is redirected and nothing is written. AV12Filename keeps the
          // empty value set in execute.
          if ( ! AV8IsAuthorized )
@@ -178,7 +176,7 @@ namespace GeneXus.Programs {
          if ( returnInSub )
          {
             returnInSub = true;
-            if (true) return;
+            return;
          }
          // Runs only after CHECKSTATUS found no error on Open. Otherwise the workbook has already
          // been closed and the run is ending.
@@ -200,7 +198,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV93FilterFullText, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -211,15 +208,13 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Fecha Emision")  ;
             AV14CellRow = GXt_int2;
-            GXt_dtime4 = DateTimeUtil.ResetTime(AV94TFPPolizaFechaEmision);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = GXt_dtime4;
+            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = DateTimeUtil.ResetTime(AV94TFPPolizaFechaEmision);
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
             AV14CellRow = GXt_int2;
-            GXt_dtime4 = DateTimeUtil.ResetTime(AV95TFPPolizaFechaEmision_To);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = GXt_dtime4;
+            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = DateTimeUtil.ResetTime(AV95TFPPolizaFechaEmision_To);
          }
          // A _Sel value is an exact selection and takes precedence over the free-text pattern of
          // the same field. Only one of the two is printed.
@@ -228,7 +223,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Nro. Propuesta")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV105TFPNroPropuesta_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -237,7 +231,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Nro. Propuesta")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV104TFPNroPropuesta, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -246,7 +239,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Póliza")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV87TFPPolizaNumero_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -255,7 +247,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Póliza")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV86TFPPolizaNumero, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -277,30 +268,26 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Vigencia Desde")  ;
             AV14CellRow = GXt_int2;
-            GXt_dtime4 = DateTimeUtil.ResetTime(AV78TFPPlanPagoVigenciaDesde);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = GXt_dtime4;
+            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = DateTimeUtil.ResetTime(AV78TFPPlanPagoVigenciaDesde);
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
             AV14CellRow = GXt_int2;
-            GXt_dtime4 = DateTimeUtil.ResetTime(AV79TFPPlanPagoVigenciaDesde_To);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = GXt_dtime4;
+            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = DateTimeUtil.ResetTime(AV79TFPPlanPagoVigenciaDesde_To);
          }
          if ( ! (DateTime.MinValue==AV80TFPPlanPagoVigenciaHasta) || ! (DateTime.MinValue==AV81TFPPlanPagoVigenciaHasta_To) )
          {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Vigencia Hasta")  ;
             AV14CellRow = GXt_int2;
-            GXt_dtime4 = DateTimeUtil.ResetTime(AV80TFPPlanPagoVigenciaHasta);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = GXt_dtime4;
+            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Date = DateTimeUtil.ResetTime(AV80TFPPlanPagoVigenciaHasta);
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn+2),  "Hasta")  ;
             AV14CellRow = GXt_int2;
-            GXt_dtime4 = DateTimeUtil.ResetTime(AV81TFPPlanPagoVigenciaHasta_To);
             AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = GXt_dtime4;
+            AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+3, 1, 1).Date = DateTimeUtil.ResetTime(AV81TFPPlanPagoVigenciaHasta_To);
          }
          // 0 = no filter, 1 = "Marcado", 2 = "Desmarcado". Any other value writes the label and
          // leaves the value cell blank.
@@ -350,7 +337,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Rut contratante")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV83TFPContratanteCodIdentificador_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -359,7 +345,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Rut contratante")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV82TFPContratanteCodIdentificador, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -368,7 +353,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Contratante")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV85TFPContratanteNombreCompleto_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -377,7 +361,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Contratante")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV84TFPContratanteNombreCompleto, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -399,7 +382,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Tipo endoso")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV112TFPTipoEndosoNombre_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -408,7 +390,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Tipo endoso")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV111TFPTipoEndosoNombre, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -417,7 +398,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Plan pago")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV77TFPPlanPagoFolio_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -426,7 +406,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Plan pago")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV76TFPPlanPagoFolio, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -435,7 +414,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Moneda")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV114TFPMonedaCodigo_Sel, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -444,7 +422,6 @@ namespace GeneXus.Programs {
             GXt_int2 = (short)(AV14CellRow);
             new wwpbaseobjects.wwp_exportwritefilter(context ).execute( ref  AV11ExcelDocument,  true,  ref  GXt_int2,  (short)(AV15FirstColumn),  "Moneda")  ;
             AV14CellRow = GXt_int2;
-            GXt_char3 = "";
             new wwpbaseobjects.wwp_export_securetext(context ).execute(  AV113TFPMonedaCodigo, out  GXt_char3) ;
             AV11ExcelDocument.get_Cells(AV14CellRow, AV15FirstColumn+1, 1, 1).Text = GXt_char3;
          }
@@ -754,7 +731,7 @@ namespace GeneXus.Programs {
             {
                pr_default.close(0);
                returnInSub = true;
-               if (true) return;
+               return;
             }
             AV42VisibleColumnCount = 0;
             // Data columns are addressed by fixed position, 1 to 19, which must follow the order
@@ -762,21 +739,18 @@ namespace GeneXus.Programs {
             // right, the same way the headers are.
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible )
             {
-               GXt_dtime4 = DateTimeUtil.ResetTime(A132PPolizaFechaEmision);
                AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-               AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = GXt_dtime4;
+               AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = DateTimeUtil.ResetTime(A132PPolizaFechaEmision);
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible )
             {
-               GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A278PNroPropuesta, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible )
             {
-               GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A123PPolizaNumero, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
@@ -788,16 +762,14 @@ namespace GeneXus.Programs {
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible )
             {
-               GXt_dtime4 = DateTimeUtil.ResetTime(A119PPlanPagoVigenciaDesde);
                AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-               AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = GXt_dtime4;
+               AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = DateTimeUtil.ResetTime(A119PPlanPagoVigenciaDesde);
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible )
             {
-               GXt_dtime4 = DateTimeUtil.ResetTime(A120PPlanPagoVigenciaHasta);
                AV11ExcelDocument.SetDateFormat(context,8,5,0, 3, "/", ":", " ");
-               AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = GXt_dtime4;
+               AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Date = DateTimeUtil.ResetTime(A120PPlanPagoVigenciaHasta);
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible )
@@ -812,14 +784,12 @@ namespace GeneXus.Programs {
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(9).gxTpr_Isvisible )
             {
-               GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A121PContratanteCodIdentificador, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(10).gxTpr_Isvisible )
             {
-               GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A122PContratanteNombreCompleto, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
@@ -831,21 +801,18 @@ namespace GeneXus.Programs {
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(12).gxTpr_Isvisible )
             {
-               GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A279PTipoEndosoNombre, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(13).gxTpr_Isvisible )
             {
-               GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A118PPlanPagoFolio, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
             }
             if ( AV35ColumnsSelector.gxTpr_Columns.Item(14).gxTpr_Isvisible )
             {
-               GXt_char3 = "";
                new wwpbaseobjects.wwp_export_securetext(context ).execute(  A282PMonedaCodigo, out  GXt_char3) ;
                AV11ExcelDocument.get_Cells(AV14CellRow, (int)(AV15FirstColumn+AV42VisibleColumnCount), 1, 1).Text = GXt_char3;
                AV42VisibleColumnCount = AV42VisibleColumnCount+1;
@@ -886,7 +853,7 @@ namespace GeneXus.Programs {
             {
                pr_default.close(0);
                returnInSub = true;
-               if (true) return;
+               return;
             }
             // Moves to the next row. The loop condition then checks for the end-of-cursor status.
             pr_default.readNext(0);
@@ -921,7 +888,7 @@ namespace GeneXus.Programs {
             AV13ErrorMessage = AV11ExcelDocument.ErrDescription;
             AV11ExcelDocument.Close();
             returnInSub = true;
-            if (true) return;
+            return;
          }
       }
 
@@ -953,9 +920,7 @@ namespace GeneXus.Programs {
          new wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV35ColumnsSelector,  "Participacion",  true) ;
          new wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV35ColumnsSelector,  "Renovacion",  true) ;
          new wwpbaseobjects.wwp_columnsselector_add(context ).execute( ref  AV35ColumnsSelector,  "Coaseguro",  true) ;
-         GXt_char3 = AV38UserCustomValue;
-         new wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "polizasColumnsSelector", out  GXt_char3) ;
-         AV38UserCustomValue = GXt_char3;
+         new wwpbaseobjects.loadcolumnsselectorstate(context ).execute(  "polizasColumnsSelector", out  AV38UserCustomValue) ;
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV38UserCustomValue)) )
          {
             AV36ColumnsSelectorAux.FromXml(AV38UserCustomValue, null, "WWPColumnsSelector", "PortalCorredores");
@@ -1258,7 +1223,6 @@ namespace GeneXus.Programs {
          P002C2_A278PNroPropuesta = new String[] {""} ;
          P002C2_n278PNroPropuesta = new bool[] {false} ;
          P002C2_A98PCPolizaId = new long[1] ;
-         GXt_dtime4 = DateTime.MinValue;
          AV38UserCustomValue = "";
          GXt_char3 = "";
          AV36ColumnsSelectorAux = new wwpbaseobjects.SdtWWPColumnsSelector(context);
@@ -1309,9 +1273,6 @@ namespace GeneXus.Programs {
       private int AV134GXV2 ;
       private int AV135GXV3 ;
       private int AV136GXV4 ;
-      private int AV152Polizasds_15_tfppolizaestado_sels_Count ;
-      private int AV165Polizasds_28_tfppolizatipodocumentacion_sels_Count ;
-      private int AV167Polizasds_30_tfppolizaparticipacion_sels_Count ;
       private int AV170GXV5 ;
       private long AV92i ;
       private long AV42VisibleColumnCount ;
@@ -1328,7 +1289,6 @@ namespace GeneXus.Programs {
       private String scmdbuf ;
       private String A289PPolizaParticipacion ;
       private String GXt_char3 ;
-      private DateTime GXt_dtime4 ;
       private DateTime AV94TFPPolizaFechaEmision ;
       private DateTime AV95TFPPolizaFechaEmision_To ;
       private DateTime AV78TFPPlanPagoVigenciaDesde ;
@@ -1345,7 +1305,6 @@ namespace GeneXus.Programs {
       private DateTime A119PPlanPagoVigenciaDesde ;
       private DateTime A120PPlanPagoVigenciaHasta ;
       private bool AV8IsAuthorized ;
-      private bool GXt_boolean1 ;
       private bool returnInSub ;
       private bool A158PPolizaReaseguroFacultativo ;
       private bool A288PPolizaProvisoria ;
@@ -1424,7 +1383,6 @@ namespace GeneXus.Programs {
       private String A279PTipoEndosoNombre ;
       private String A118PPlanPagoFolio ;
       private String A282PMonedaCodigo ;
-      private String aP0_Filename ;
       private String aP1_ErrorMessage ;
       private ExcelDocumentI AV11ExcelDocument ;
       private GxSimpleCollection<short> AV107TFPPolizaEstado_Sels ;
