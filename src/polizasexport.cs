@@ -175,7 +175,6 @@ namespace GeneXus.Programs {
          S121 ();
          if ( returnInSub )
          {
-            returnInSub = true;
             return;
          }
          // Runs only after CHECKSTATUS found no error on Open. Otherwise the workbook has already
